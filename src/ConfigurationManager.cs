@@ -42,6 +42,7 @@ namespace Polaris
 
         public void setValue(String Key, String Value)
         {
+            Key = Key.Trim().ToUpper();
             if (myConfiguration.ContainsKey(Key)) myConfiguration.Remove(Key);
             myConfiguration.Add(Key, Value.Trim());
         }

@@ -37,6 +37,8 @@ namespace Polaris
             check("J2 key not set", config.getValue("NOT_SET") == "");
             config.setValue("PROGRAM_NAME", " Other ");
             check("J2 setValue replaces and trims", config.getValue("PROGRAM_NAME") == "Other");
+            config.setValue(" Debug ", " yes ");
+            check("J2 setValue key read under another case", config.getValue("debug") == "yes" && config.isTrue("DEBUG") && config.toXML().Contains("<DEBUG>yes</DEBUG>"));
 
             foreach (String word in new String[] { "y", "Yes", "T", "true" })
             {
